@@ -1,4 +1,5 @@
 using System;
+using System.Data;
 using System.Windows.Forms;
 using System.Drawing;
 using System.ComponentModel;
@@ -19,13 +20,23 @@ namespace Regent.TControls
         }
 
         /// <summary>
-        /// Starts as the hex color #7F9DB9; changing it only updates this stored value.
+        /// Starts as the hex color #7F9DB9; the one-pixel border is painted in it.
         /// </summary>
         Color borderColor = ColorTranslator.FromHtml("#7F9DB9");
         public Color BorderColor
         {
             get { return this.borderColor; }
-            set { this.borderColor = value; }
+            set { this.borderColor = value; this.Invalidate(); }
+        }
+
+        /// <summary>
+        /// Off by default; when on, a click into the text selects all of it.
+        /// </summary>
+        bool selectText = false;
+        public bool SelectText
+        {
+            get { return selectText; }
+            set { selectText = value; }
         }
 
         /// <summary>
@@ -52,13 +63,13 @@ namespace Regent.TControls
 
         BorderStyle borderStyle = BorderStyle.FixedSingle;
         /// <summary>
-        /// Hides the base BorderStyle. The value is only stored here and does not change the base
-        /// control's border.
+        /// Hides the base BorderStyle. While it is FixedSingle, the control paints its own one-pixel
+        /// border in BorderColor.
         /// </summary>
         public new BorderStyle BorderStyle
         {
             get { return this.borderStyle; }
-            set { this.borderStyle = value; }
+            set { this.borderStyle = value; this.Invalidate(); }
         }
         
         public bool ReadOnly
@@ -107,6 +118,25 @@ namespace Regent.TControls
         public ButtonEdit()
         {
             InitializeComponent();
+        }
+
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            base.OnPaint(e);
+            if (this.borderStyle == BorderStyle.FixedSingle)
+            {
+                ControlPaint.DrawBorder(e.Graphics, this.ClientRectangle, this.borderColor, ButtonBorderStyle.Solid);
+            }
+        }
+
+        /// <summary>
+        /// Value and Text from the chosen rows; Text falls back to valueField.
+        /// </summary>
+        protected void SetValue(DataRow[] rows, string valueField, string captionField)
+        {
+            string textField = String.IsNullOrEmpty(captionField) ? valueField : captionField;
+            this.Value = String.Join(",", Array.ConvertAll(rows, row => row[valueField].ToString()));
+            this.Text = String.Join(",", Array.ConvertAll(rows, row => row[textField].ToString()));
         }
 
         private void textBox_MouseClick(object sender, EventArgs e)

@@ -30,10 +30,7 @@ namespace Regent.TControls
             label.Click += new EventHandler(label_Click);
 
             // The hint shows only when the box starts out empty.
-            if (String.IsNullOrEmpty(box.Text))
-            {
-                label.Show();
-            }
+            label.Visible = String.IsNullOrEmpty(box.Text);
 
         }
 
@@ -43,6 +40,21 @@ namespace Regent.TControls
         void box_Enter(object sender, EventArgs e)
         {
             label.Hide();
+        }
+
+        void box_Leave(object sender, EventArgs e)
+        {
+            label.Visible = String.IsNullOrEmpty(box.Text);
+        }
+
+        void box_TextChanged(object sender, EventArgs e)
+        {
+            label.Visible = String.IsNullOrEmpty(box.Text) && !box.Focused;
+        }
+
+        void label_Click(object sender, EventArgs e)
+        {
+            box.Focus();
         }
     }
 }

@@ -1,5 +1,6 @@
 using System;
 using System.Collections;
+using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
 using System.Windows.Forms;
@@ -123,6 +124,60 @@ namespace Regent.TControls
         public MultiSelectPanel()
         {
             InitializeComponent();
+        }
+
+        /// <summary>
+        /// On first load the filter controls go beside the query button.
+        /// </summary>
+        protected override void OnLoad(EventArgs e)
+        {
+            base.OnLoad(e);
+            foreach (Control control in this.filterControl)
+            {
+                this.tableLayoutPanel1.Controls.Add(control);
+            }
+            this.label1.Text = this.title;
+            if (this.isFirstShowall)
+            {
+                this.RefreshData();
+            }
+        }
+
+        /// <summary>
+        /// Each MyTextBox filter with text adds "PrimaryFieldName like %text%", as a parameter.
+        /// </summary>
+        public void RefreshData()
+        {
+            List<string> where = new List<string>();
+            Hashtable parameters = new Hashtable();
+            if (!String.IsNullOrEmpty(this.dbWhere))
+            {
+                where.Add(this.dbWhere);
+            }
+            foreach (object control in this.filterControl)
+            {
+                MyTextBox box = control as MyTextBox;
+                if (box != null && box.Text != "")
+                {
+                    string name = "@filter" + parameters.Count;
+                    where.Add(box.PrimaryFieldName + " like " + name);
+                    parameters.Add(name, "%" + box.Text + "%");
+                }
+            }
+            string sql = "select * from " + this.dataSourceString;
+            if (where.Count > 0)
+            {
+                sql += " where " + String.Join(" and ", where);
+            }
+            if (!String.IsNullOrEmpty(this.dbGroup))
+            {
+                sql += " group by " + this.dbGroup;
+            }
+            if (!String.IsNullOrEmpty(this.dbOrder))
+            {
+                sql += " order by " + this.dbOrder;
+            }
+            this.mutliSelect.SetDataSource(this.dataAccess.GetDataTable(sql, parameters));
         }
 
         /// <summary>

@@ -90,6 +90,23 @@ namespace Regent.TControls
             InitializeComponent();
         }
 
+        private void MultiSelectTextBox_ButtonClick(object sender, EventArgs e)
+        {
+            this.multiSelectPanel.DataAccess = this.dataAccess;
+            this.multiSelectPanel.Title = this.title;
+            if (!this.isRefreshedData)
+            {
+                this.multiSelectPanel.RefreshData();
+                this.isRefreshedData = true;
+            }
+            CommonForm.ShowPicker(this.multiSelectPanel, this.title);
+            this.SetValue(this.multiSelectPanel.DataSource.Tables[0].Select(), this.primaryFieldName, this.captionFieldName);
+            if (this.ValueChanged != null)
+            {
+                this.ValueChanged(this, EventArgs.Empty);
+            }
+        }
+
         public MultiSelectTextBox(IContainer container)
         {
             // Required for Windows.Forms Class Composition Designer support

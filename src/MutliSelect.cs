@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Linq;
 using System.Windows.Forms;
 
 namespace Regent.TControls
@@ -61,6 +62,7 @@ namespace Regent.TControls
         public MutliSelect()
         {
             InitializeComponent();
+            this.UpdateButtonState();
         }
 
         /// <summary>
@@ -122,6 +124,96 @@ namespace Regent.TControls
         {
             this.ClearDown();
             this.UpdateButtonState();
+        }
+
+        /// <summary>
+        /// The loaded rows become the candidates (the second table, in the lower grid). The first
+        /// time, the chosen table (the first, in the upper grid) starts empty with the same columns;
+        /// later, the rows chosen earlier stay chosen.
+        /// </summary>
+        public void SetDataSource(DataTable table)
+        {
+            if (this.dataSource == null)
+            {
+                DataTable chosen = table.Clone();
+                chosen.TableName = "Chosen";
+                this.dataSource = new DataSet();
+                this.dataSource.Tables.Add(chosen);
+            }
+            else
+            {
+                this.dataSource.Tables.RemoveAt(1);
+            }
+            this.dataSource.Tables.Add(table);
+            BindGrid(this.dataGridView1, this.dataSource.Tables[0], this.hideFieldCount, this.isAllowSort);
+            BindGrid(this.dataGridView2, table, this.hideFieldCount, this.isAllowSort);
+            this.UpdateButtonState();
+        }
+
+        internal static void BindGrid(DataGridView grid, DataTable table, int hideFieldCount, bool isAllowSort)
+        {
+            grid.DataSource = table;
+            foreach (DataGridViewColumn column in grid.Columns)
+            {
+                column.Visible = column.Index >= hideFieldCount;
+                column.SortMode = isAllowSort ? DataGridViewColumnSortMode.Automatic : DataGridViewColumnSortMode.NotSortable;
+            }
+        }
+
+        private void UpdateButtonState()
+        {
+            this.button_up.Enabled = this.dataGridView2.SelectedRows.Count > 0;
+            this.button_down.Enabled = this.dataGridView1.SelectedRows.Count > 0;
+            this.button_UpAll.Enabled = this.button4.Enabled = this.dataGridView2.Rows.Count > 0;
+            this.button_DownAll.Enabled = this.button2.Enabled = this.dataGridView1.Rows.Count > 0;
+        }
+
+        public void MoveUp()
+        {
+            this.MoveRows(this.dataGridView2, 1, 0);
+        }
+
+        public void MoveDown()
+        {
+            this.MoveRows(this.dataGridView1, 0, 1);
+        }
+
+        public void MoveUpAll()
+        {
+            this.dataGridView2.SelectAll();
+            this.MoveUp();
+        }
+
+        public void MovedownAll()
+        {
+            this.dataGridView1.SelectAll();
+            this.MoveDown();
+        }
+
+        /// <summary>
+        /// Drops the rows of the upper grid; ClearDown those of the lower.
+        /// </summary>
+        public void ClearUP()
+        {
+            this.dataSource.Tables[0].Rows.Clear();
+        }
+
+        public void ClearDown()
+        {
+            this.dataSource.Tables[1].Rows.Clear();
+        }
+
+        /// <summary>
+        /// The rows selected in the grid keep their values and go from one table to the other.
+        /// </summary>
+        void MoveRows(DataGridView grid, int from, int to)
+        {
+            DataRow[] rows = grid.SelectedRows.Cast<DataGridViewRow>().Select(row => ((DataRowView)row.DataBoundItem).Row).ToArray();
+            foreach (DataRow row in rows)
+            {
+                this.dataSource.Tables[to].ImportRow(row);
+                this.dataSource.Tables[from].Rows.Remove(row);
+            }
         }
 
         /// <summary>

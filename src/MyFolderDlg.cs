@@ -15,6 +15,14 @@ namespace Regent.TControls
         
         }      
 
+        /// <summary>
+        /// Shows the folder browser; DirPath then holds the folder chosen.
+        /// </summary>
+        public DialogResult ShowDialog()
+        {
+            return this.m_Folder.ShowDialog();
+        }
+
         public string DirPath
         {
             get

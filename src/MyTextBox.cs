@@ -28,6 +28,15 @@ namespace Regent.TControls
             InitializeComponent();
         }
 
+        protected override void OnTextChanged(EventArgs e)
+        {
+            base.OnTextChanged(e);
+            if (this.ValueChanged != null)
+            {
+                this.ValueChanged(this, e);
+            }
+        }
+
         public MyTextBox(IContainer container)
         {
             // Required for Windows.Forms Class Composition Designer support

@@ -79,7 +79,7 @@ namespace Regent.TControls
         }
        
         /// <summary>
-        /// Empty by default; nothing in this class reads it.
+        /// Empty by default; Text then shows the PrimaryFieldName values of the rows chosen.
         /// </summary>
         string captionField = "";
         public string CaptionField
@@ -116,6 +116,22 @@ namespace Regent.TControls
         public SelectItemTextBox()
         {
             InitializeComponent();
+        }
+
+        private void SelectItemTextBox_ButtonClick(object sender, EventArgs e)
+        {
+            if (this.selectItem.DataSource == null)
+            {
+                this.selectItem.SetDataSource(this.dataAccess.GetDataTable("select * from " + this.dataSourceString, null));
+            }
+            if (CommonForm.ShowPicker(this.selectItem, this.title) == DialogResult.OK)
+            {
+                this.SetValue(this.selectItem.SelectedRows, this.primaryFieldName, this.captionField);
+                if (this.ValueChanged != null)
+                {
+                    this.ValueChanged(this, EventArgs.Empty);
+                }
+            }
         }
 
         public enum EnumSelectType

@@ -1,0 +1,10 @@
+namespace Regent.TControls
+{
+    partial class MultiSelectTextBox
+    {
+        private void InitializeComponent()
+        {
+            this.ButtonClick += new System.EventHandler(this.MultiSelectTextBox_ButtonClick);
+        }
+    }
+}

@@ -1,0 +1,9 @@
+namespace Regent.TControls
+{
+    partial class MyTextBox
+    {
+        private void InitializeComponent()
+        {
+        }
+    }
+}
