@@ -25,13 +25,15 @@ namespace Regent.TControls.Tests
                 Assert.Equal("Fruit", caption);
                 Assert.Equal(new object[] { "apple,cherry", "1,3", 1 }, new object[] { box.Text, box.Value, changes });
 
+                int kept = 0;
                 TestData.Answer(form =>
                 {
+                    kept = box.SelectItem.SelectedRows.Length;
                     box.SelectItem.DataSource.Rows[1][0] = true;
                     TestData.Click(box.SelectItem, "button2");
                 });
                 box.EditButton.PerformClick();
-                Assert.Equal(new object[] { "apple,cherry", "1,3", 1 }, new object[] { box.Text, box.Value, changes });
+                Assert.Equal(new object[] { "apple,cherry", "1,3", 1, 2 }, new object[] { box.Text, box.Value, changes, kept });
             }
         }
 
