@@ -56,8 +56,8 @@ namespace Regent.TControls
         private Button button_down;
         private Button button_UpAll;
         private Button button_DownAll;
-        private Button button2;
-        private Button button4;
+        private Button button_ClearUp;
+        private Button button_ClearDown;
 
         public MutliSelect()
         {
@@ -114,13 +114,13 @@ namespace Regent.TControls
         /// <summary>
         /// Clears the rows and then updates the buttons to match the emptied grid.
         /// </summary>
-        private void button2_Click(object sender, EventArgs e)
+        private void button_ClearUp_Click(object sender, EventArgs e)
         {
             this.ClearUP();
             this.UpdateButtonState(); 
         }
 
-        private void button4_Click(object sender, EventArgs e)
+        private void button_ClearDown_Click(object sender, EventArgs e)
         {
             this.ClearDown();
             this.UpdateButtonState();
@@ -164,8 +164,8 @@ namespace Regent.TControls
         {
             this.button_up.Enabled = this.dataGridView2.SelectedRows.Count > 0;
             this.button_down.Enabled = this.dataGridView1.SelectedRows.Count > 0;
-            this.button_UpAll.Enabled = this.button4.Enabled = this.dataGridView2.Rows.Count > 0;
-            this.button_DownAll.Enabled = this.button2.Enabled = this.dataGridView1.Rows.Count > 0;
+            this.button_UpAll.Enabled = this.button_ClearDown.Enabled = this.dataGridView2.Rows.Count > 0;
+            this.button_DownAll.Enabled = this.button_ClearUp.Enabled = this.dataGridView1.Rows.Count > 0;
         }
 
         public void MoveUp()

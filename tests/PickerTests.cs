@@ -9,7 +9,7 @@ namespace Regent.TControls.Tests
     {
         static string Enabled(MutliSelect select)
         {
-            string[] buttons = { "button_up", "button_down", "button_UpAll", "button_DownAll", "button2", "button4" };
+            string[] buttons = { "button_up", "button_down", "button_UpAll", "button_DownAll", "button_ClearUp", "button_ClearDown" };
             return string.Concat(buttons.Select(name => TestData.Field<Button>(select, name).Enabled ? "1" : "0"));
         }
 
@@ -44,9 +44,9 @@ namespace Regent.TControls.Tests
                 lower.ClearSelection();
                 lower.Rows[0].Selected = true;
                 TestData.Click(select, "button_up");
-                TestData.Click(select, "button4");
+                TestData.Click(select, "button_ClearDown");
                 Assert.Equal(new[] { 1, 0 }, new[] { chosen.Rows.Count, candidates.Rows.Count });
-                TestData.Click(select, "button2");
+                TestData.Click(select, "button_ClearUp");
                 Assert.Equal(0, chosen.Rows.Count);
                 Assert.Equal("000000", Enabled(select));
             }
